@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class SoundManager : MonoBehaviour
+{
+	void Awake()
+	{
+		// The tag may match this object itself, so only a different tagged object makes this copy
+		// destroy itself.
+		GameObject g = GameObject.FindWithTag("soundmanager");
+		if (g != null && g != this.gameObject) {
+			Destroy (this.gameObject);
+			return;
+		}
+		DontDestroyOnLoad (this.gameObject);
+	}
+
+	// Use this for initialization
+	void Start () {
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	}
+}
