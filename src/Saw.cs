@@ -16,9 +16,7 @@ public class Saw : MonoBehaviour {
 				disk = trans.gameObject;
 			}
 		}
-		// Random.Range with int bounds returns an int, and dividing by 10 truncates, so speed is
-		// only ever 1 or 2.
-		speed = 1 + (Random.Range(0, 20)/10);
+		speed = 1 + (Random.Range(0, 20)/10f);
 	}
 	
 	// Update is called once per frame
