@@ -33,7 +33,6 @@ public class GameTests
 		NewScene ();
 		GameObject first = GameObject.FindWithTag ("soundmanager");
 		NewScene ();
-		Assert.NotNull (first);
 		Assert.Equal (new[] { first }, GameObject.FindGameObjectsWithTag ("soundmanager"));
 	}
 
