@@ -6,10 +6,11 @@ public class SoundManager : MonoBehaviour
 	{
 		// The tag may match this object itself, so only a different tagged object makes this copy
 		// destroy itself.
-		GameObject g = GameObject.FindWithTag("soundmanager");
-		if (g != null && g != this.gameObject) {
-			Destroy (this.gameObject);
-			return;
+		foreach (GameObject g in GameObject.FindGameObjectsWithTag("soundmanager")) {
+			if (g != this.gameObject) {
+				Destroy (this.gameObject);
+				return;
+			}
 		}
 		DontDestroyOnLoad (this.gameObject);
 	}

@@ -65,8 +65,9 @@ namespace UnityEngine
 			return scene.Find (g => g.name == name);
 		}
 
+		// Unity names no order here; this finds the newest.
 		public static GameObject FindWithTag (string tag) {
-			return FindGameObjectsWithTag (tag).FirstOrDefault ();
+			return FindGameObjectsWithTag (tag).LastOrDefault ();
 		}
 
 		public static GameObject[] FindGameObjectsWithTag (string tag) {
