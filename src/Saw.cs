@@ -28,9 +28,11 @@ public class Saw : MonoBehaviour {
 		float changeY = Time.deltaTime * sign * speed;
 		dst = dst + changeY;
 		if (dst > 6) {
+			changeY -= dst - 6;
 			dst = 6;
 		}
 		if (dst < 0) {
+			changeY -= dst;
 			dst = -0;
 		}
 		if (dst == 6 || dst == 0) {

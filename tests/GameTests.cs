@@ -18,9 +18,9 @@ public class GameTests
 		Saw saw = GameObject.Find ("saw").GetComponent<Saw> ();
 		Time.deltaTime = 0.1f;
 		Program.Send (scene, "Update");
-		Assert.Equal (0.1f * saw.speed, saw.transform.position.y, 4);
-		Program.Send (scene, "Update");
 		Assert.Equal (0, saw.transform.position.y, 4);
+		Program.Send (scene, "Update");
+		Assert.Equal (-0.1f * saw.speed, saw.transform.position.y, 4);
 		Assert.Equal (20, GameObject.Find ("disk").transform.eulerAngles.z);
 		float[] speeds = Enumerable.Range (0, 20).Select (i => { saw.gameObject.SendMessage ("Start"); return saw.speed; }).ToArray ();
 		Assert.All (speeds, speed => Assert.InRange (speed, 1, 2.9f));
