@@ -33,7 +33,7 @@ public class Saw : MonoBehaviour {
 		}
 		if (dst < 0) {
 			changeY -= dst;
-			dst = -0;
+			dst = 0;
 		}
 		if (dst == 6 || dst == 0) {
 			sign = sign * -1;
